@@ -1,0 +1,83 @@
+using System;
+using System.Globalization;
+using System.Threading;
+
+namespace DownloadCalc
+{
+    class Program
+    {
+        static void Main(string[] args)
+        {
+            Console.WriteLine("Download Calculator");
+            Thread.Sleep(600);
+            Console.WriteLine("                            by Jane Roe");
+            Thread.Sleep(900);
+            Console.WriteLine("===============================================");
+            Thread.Sleep(500);
+            Console.WriteLine("Choose language E (or other letter) - English | R - Русский");
+            string input = Console.ReadLine();
+            bool Language;
+            if (input == "r" || input == "к")
+            {
+                Language = true;
+            }
+            else
+            {
+                Language = false;
+            }
+            Thread.Sleep(1250);
+            if (Language)
+            {
+                Console.WriteLine("Язык выбран");
+                Thread.Sleep(600);
+                Console.WriteLine("Введите скорость загрузки в Мбит./сек.");
+                Thread.Sleep(400);
+                Console.WriteLine("         Один Мбайт = 8 Мбит");
+                string input1 = Console.ReadLine();
+                Convert.ToSingle(input1, CultureInfo.InvariantCulture);
+                Thread.Sleep(400);
+                Console.WriteLine("Введите количество оставшихся Гбайт.");
+                string input2 = Console.ReadLine();
+                Convert.ToSingle(input2, CultureInfo.InvariantCulture);
+                Thread.Sleep(400);
+                Console.WriteLine("Вычисление");
+                Thread.Sleep(900);
+                float n1 = Convert.ToSingle(input1, CultureInfo.InvariantCulture);
+                n1 = (n1 / 8) * 60 * 60;
+                float n2 = Convert.ToSingle(input2, CultureInfo.InvariantCulture);
+                n2 = n2 * 1000;
+                float finale = n2 / n1;
+                Console.WriteLine("Результат: " + finale + " часов");
+                float finale2 = finale *= 60;
+                Console.WriteLine("Или же " + finale2 + " минут");
+                Thread.Sleep(1000);
+            }
+            if (Language == false)
+            {
+                Console.WriteLine("Language selected");
+                Thread.Sleep(600);
+                Console.WriteLine("Enter download speed in Mbps:");
+                Thread.Sleep(400);
+                Console.WriteLine("         One megabyte = 8 Mbps");
+                string const1 = Console.ReadLine();
+                Convert.ToSingle(const1, CultureInfo.InvariantCulture);
+                Thread.Sleep(400);
+                Console.WriteLine("Enter remaining gigabytes:");
+                string const2 = Console.ReadLine();
+                Convert.ToSingle(const2, CultureInfo.InvariantCulture);
+                Thread.Sleep(400);
+                Console.WriteLine("Calculating...");
+                Thread.Sleep(900);
+                float num1 = Convert.ToSingle(const1, CultureInfo.InvariantCulture);
+                num1 = (num1 / 8) * 60 * 60;
+                float num2 = Convert.ToSingle(const2, CultureInfo.InvariantCulture);
+                num2 = num2 * 1000;
+                float finall = num2 / num1;
+                Console.WriteLine("Result: " + finall + " hours");
+                float finall2 = finall *= 60;
+                Console.WriteLine("Or " + finall2 + " minutes");
+                Thread.Sleep(1000);
+            }
+        }
+    }
+}
