@@ -33,12 +33,20 @@ namespace DownloadCalc
                 Console.WriteLine("Введите скорость загрузки в Мбит./сек.");
                 Thread.Sleep(400);
                 Console.WriteLine("         Один Мбайт = 8 Мбит");
-                string input1 = Console.ReadLine();
-                Convert.ToSingle(input1, CultureInfo.InvariantCulture);
+                string input1 = Console.ReadLine()?.Replace(',', '.');
+                if (!float.TryParse(input1, NumberStyles.Float | NumberStyles.AllowThousands, CultureInfo.InvariantCulture, out _))
+                {
+                    Console.WriteLine("Ошибка: введите число.");
+                    return;
+                }
                 Thread.Sleep(400);
                 Console.WriteLine("Введите количество оставшихся Гбайт.");
-                string input2 = Console.ReadLine();
-                Convert.ToSingle(input2, CultureInfo.InvariantCulture);
+                string input2 = Console.ReadLine()?.Replace(',', '.');
+                if (!float.TryParse(input2, NumberStyles.Float | NumberStyles.AllowThousands, CultureInfo.InvariantCulture, out _))
+                {
+                    Console.WriteLine("Ошибка: введите число.");
+                    return;
+                }
                 Thread.Sleep(400);
                 Console.WriteLine("Вычисление");
                 Thread.Sleep(900);
@@ -60,11 +68,19 @@ namespace DownloadCalc
                 Thread.Sleep(400);
                 Console.WriteLine("         One megabyte = 8 Mbps");
                 string const1 = Console.ReadLine();
-                Convert.ToSingle(const1, CultureInfo.InvariantCulture);
+                if (!float.TryParse(const1, NumberStyles.Float | NumberStyles.AllowThousands, CultureInfo.InvariantCulture, out _))
+                {
+                    Console.WriteLine("Error: enter a number.");
+                    return;
+                }
                 Thread.Sleep(400);
                 Console.WriteLine("Enter remaining gigabytes:");
                 string const2 = Console.ReadLine();
-                Convert.ToSingle(const2, CultureInfo.InvariantCulture);
+                if (!float.TryParse(const2, NumberStyles.Float | NumberStyles.AllowThousands, CultureInfo.InvariantCulture, out _))
+                {
+                    Console.WriteLine("Error: enter a number.");
+                    return;
+                }
                 Thread.Sleep(400);
                 Console.WriteLine("Calculating...");
                 Thread.Sleep(900);
