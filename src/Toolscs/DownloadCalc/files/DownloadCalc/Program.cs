@@ -67,16 +67,16 @@ namespace DownloadCalc
                 Console.WriteLine("Enter download speed in Mbps:");
                 Thread.Sleep(400);
                 Console.WriteLine("         One megabyte = 8 Mbps");
-                string const1 = Console.ReadLine();
-                if (!float.TryParse(const1, NumberStyles.Float | NumberStyles.AllowThousands, CultureInfo.InvariantCulture, out _))
+                string input1 = Console.ReadLine();
+                if (!float.TryParse(input1, NumberStyles.Float | NumberStyles.AllowThousands, CultureInfo.InvariantCulture, out _))
                 {
                     Console.WriteLine("Error: enter a number.");
                     return;
                 }
                 Thread.Sleep(400);
                 Console.WriteLine("Enter remaining gigabytes:");
-                string const2 = Console.ReadLine();
-                if (!float.TryParse(const2, NumberStyles.Float | NumberStyles.AllowThousands, CultureInfo.InvariantCulture, out _))
+                string input2 = Console.ReadLine();
+                if (!float.TryParse(input2, NumberStyles.Float | NumberStyles.AllowThousands, CultureInfo.InvariantCulture, out _))
                 {
                     Console.WriteLine("Error: enter a number.");
                     return;
@@ -84,9 +84,9 @@ namespace DownloadCalc
                 Thread.Sleep(400);
                 Console.WriteLine("Calculating...");
                 Thread.Sleep(900);
-                float num1 = Convert.ToSingle(const1, CultureInfo.InvariantCulture);
+                float num1 = Convert.ToSingle(input1, CultureInfo.InvariantCulture);
                 num1 = (num1 / 8) * 60 * 60;
-                float num2 = Convert.ToSingle(const2, CultureInfo.InvariantCulture);
+                float num2 = Convert.ToSingle(input2, CultureInfo.InvariantCulture);
                 num2 = num2 * 1000;
                 float finall = num2 / num1;
                 Console.WriteLine("Result: " + finall + " hours");
