@@ -16,17 +16,17 @@ namespace DownloadCalc
             Thread.Sleep(500);
             Console.WriteLine("Choose language E (or other letter) - English | R - Русский");
             string input = Console.ReadLine();
-            bool Language;
+            bool russian;
             if (input == "r" || input == "к")
             {
-                Language = true;
+                russian = true;
             }
             else
             {
-                Language = false;
+                russian = false;
             }
             Thread.Sleep(1250);
-            if (Language)
+            if (russian)
             {
                 Console.WriteLine("Язык выбран");
                 Thread.Sleep(600);
@@ -60,7 +60,7 @@ namespace DownloadCalc
                 Console.WriteLine("Или же " + finale2 + " минут");
                 Thread.Sleep(1000);
             }
-            if (Language == false)
+            if (russian == false)
             {
                 Console.WriteLine("Language selected");
                 Thread.Sleep(600);
