@@ -54,10 +54,10 @@ namespace DownloadCalc
                 speed = (speed / 8) * 60 * 60;
                 float size = Convert.ToSingle(input2, CultureInfo.InvariantCulture);
                 size = size * 1000;
-                float finale = size / speed;
-                Console.WriteLine("Результат: " + finale + " часов");
-                float finale2 = finale *= 60;
-                Console.WriteLine("Или же " + finale2 + " минут");
+                float hours = size / speed;
+                Console.WriteLine("Результат: " + hours + " часов");
+                float minutes = hours * 60;
+                Console.WriteLine("Или же " + minutes + " минут");
                 Thread.Sleep(1000);
             }
             if (russian == false)
@@ -88,10 +88,10 @@ namespace DownloadCalc
                 speed = (speed / 8) * 60 * 60;
                 float size = Convert.ToSingle(input2, CultureInfo.InvariantCulture);
                 size = size * 1000;
-                float finall = size / speed;
-                Console.WriteLine("Result: " + finall + " hours");
-                float finall2 = finall *= 60;
-                Console.WriteLine("Or " + finall2 + " minutes");
+                float hours = size / speed;
+                Console.WriteLine("Result: " + hours + " hours");
+                float minutes = hours * 60;
+                Console.WriteLine("Or " + minutes + " minutes");
                 Thread.Sleep(1000);
             }
         }
